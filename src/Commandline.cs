@@ -58,11 +58,8 @@ namespace EmulatorsOrganizer.GUI
 
         public void RefreshName()
         {
-            // Commandline and Parameter are cast to Core.ICommandline to read Name, Code and
-            // Enabled, so both types must implement that interface or this throws
-            // InvalidCastException.
-            Text = ((Core.ICommandline)cm).Name + " (" + ((Core.ICommandline)cm).Code + ")";
-            Checked = ((Core.ICommandline)cm).Enabled;
+            Text = cm.Name + " (" + cm.Code + ")";
+            Checked = cm.Enabled;
         }
 
         public void RefreshParameters(int imgIndex, int SimgIndex)
@@ -92,8 +89,8 @@ namespace EmulatorsOrganizer.GUI
 
         public void RefreshName()
         {
-            Text = ((Core.ICommandline)pr).Name + " (" + ((Core.ICommandline)pr).Code + ")";
-            Checked = ((Core.ICommandline)pr).Enabled;
+            Text = pr.Name + " (" + pr.Code + ")";
+            Checked = pr.Enabled;
         }
     }
 }
